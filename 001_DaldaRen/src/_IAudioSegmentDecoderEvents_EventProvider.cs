@@ -357,7 +357,7 @@ namespace DaldaRen
         /// </summary>
         public void Dispose()
         {
-            this.Finalize();
+            this.Release();
             System.GC.SuppressFinalize(this);
         }
     }

@@ -360,7 +360,7 @@ namespace DaldaRen
         /// </summary>
         public void Dispose()
         {
-            this.Finalize();
+            this.Release();
             System.GC.SuppressFinalize(this);
         }
     }
