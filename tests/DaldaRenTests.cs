@@ -49,6 +49,26 @@ public class DaldaRenTests
     }
 
     [Fact]
+    public void EditorKeyDownHandlerChangesTheRaisersKeyUntilRemoved()
+    {
+        var editor = new ConnectionPointObject(typeof(_ICdsEditorEvents));
+        var events = ComRuntime.BindEvents<_ICdsEditorEvents_Event>(editor);
+        _ICdsEditorEvents_KeyDownEventHandler keyDown = (ref short a, short b) => a = (short)(a + b);
+        events.KeyDown += keyDown;
+        events.Click += () => { };
+
+        short key = 65;
+        editor.Raise<_ICdsEditorEvents>(sink => sink.KeyDown(ref key, 2));
+        Assert.Equal(67, key);
+        events.KeyDown -= keyDown;
+        editor.Raise<_ICdsEditorEvents>(sink => sink.KeyDown(ref key, 2));
+        Assert.Equal(67, key);
+        Assert.Equal(1, editor.SinkCount<_ICdsEditorEvents>());
+        ((IDisposable)events).Dispose();
+        Assert.Equal(0, editor.SinkCount<_ICdsEditorEvents>());
+    }
+
+    [Fact]
     public void SameHandlerAddedTwiceFiresTwiceAndOneRemoveTakesOneSink()
     {
         var decoder = new ConnectionPointObject(typeof(_IAudioSegmentDecoderEvents));
