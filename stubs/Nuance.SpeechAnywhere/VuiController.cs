@@ -14,10 +14,10 @@ namespace Nuance.SpeechAnywhere
         private readonly Dictionary<ITextControl, string> conceptNames = new Dictionary<ITextControl, string>();
         private CommandSet[] commandSets = new CommandSet[0];
         private CommandPlaceholder[] placeholders = new CommandPlaceholder[0];
+        private ITextControl[] controls = new ITextControl[0];
 
         public string Language { get; set; }
         public bool Focused { get; set; }
-        public ITextControl[] Controls { get; private set; } = new ITextControl[0];
 
         public event CommandRecognizedHandler CommandRecognized;
 
@@ -27,10 +27,10 @@ namespace Nuance.SpeechAnywhere
 
         public void AssignCommandPlaceholders(CommandPlaceholder[] placeholderObjects) => placeholders = placeholderObjects;
 
-        public void Open(ITextControl[] controls)
+        public void Open(ITextControl[] textControls)
         {
             if (!Session.SharedSession.IsOpen) throw new InvalidOperationException("The session is not open.");
-            Controls = controls;
+            controls = textControls;
             Session.SharedSession.Controllers.Add(this);
         }
 
@@ -46,25 +46,38 @@ namespace Nuance.SpeechAnywhere
             foreach (CommandSet set in commandSets)
                 foreach (CommandSet.Command command in set.Commands)
                 {
-                    string[] words = command.Phrase.Split(' ', StringSplitOptions.RemoveEmptyEntries);
-                    if (words.Length != said.Length) continue;
                     var values = new Dictionary<string, string>();
                     var content = new List<string>();
-                    int i = 0;
-                    for (; i < words.Length; i++)
-                    {
-                        CommandPlaceholder placeholder = Array.Find(placeholders, p => words[i] == "<" + p.Id + ">");
-                        string value = null;
-                        if (placeholder == null ? !string.Equals(words[i], said[i], StringComparison.OrdinalIgnoreCase)
-                            : !placeholder.TryGetValue(said[i], out value)) break;
-                        if (placeholder != null) values[placeholder.Id] = value;
-                        content.Add(value ?? words[i]);
-                    }
-                    if (i < words.Length) continue;
+                    if (!Matches(command.Phrase.Split(' ', StringSplitOptions.RemoveEmptyEntries), said, values, content)) continue;
                     CommandRecognized?.Invoke(command.Id, phrase, string.Join(" ", content), values);
                     return true;
                 }
             return false;
+        }
+
+        /// <summary>
+        /// Word by word: a plain word matches itself, a placeholder one of its spoken keys, whose
+        /// value goes into values and content.
+        /// </summary>
+        private bool Matches(string[] words, string[] said, Dictionary<string, string> values, List<string> content)
+        {
+            if (words.Length != said.Length) return false;
+            for (int i = 0; i < words.Length; i++)
+            {
+                CommandPlaceholder placeholder = Array.Find(placeholders, p => words[i] == "<" + p.Id + ">");
+                if (placeholder == null)
+                {
+                    if (!string.Equals(words[i], said[i], StringComparison.OrdinalIgnoreCase)) return false;
+                    content.Add(words[i]);
+                }
+                else
+                {
+                    if (!placeholder.TryGetValue(said[i], out string value)) return false;
+                    values[placeholder.Id] = value;
+                    content.Add(value);
+                }
+            }
+            return true;
         }
     }
 }
