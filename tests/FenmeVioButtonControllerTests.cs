@@ -36,7 +36,7 @@ public class FenmeVioButtonControllerTests
     public void UnnamedPublicValuesBecomeTheFallbackMember()
     {
         Assert.Equal(N.Environment.Invalid, ManagedToUnmanagedMapper.GetEnvironment(Environment.Invalid));
-        Assert.Equal(N.RetError.NoError, ManagedToUnmanagedMapper.GetRetError((RetError)99));
+        Assert.Equal(N.RetError.UnspecifiedError, ManagedToUnmanagedMapper.GetRetError((RetError)99));
         Assert.Equal(N.LogLevel.None, ManagedToUnmanagedMapper.GetLogLevel((LogLevel)99));
         Assert.Equal(N.Button.Unspecified, ManagedToUnmanagedMapper.GetButton((Button)99));
         Assert.Equal(N.LEDState.Unspecified, ManagedToUnmanagedMapper.GetLEDState((LEDState)99));
@@ -49,7 +49,7 @@ public class FenmeVioButtonControllerTests
     public void UnnamedNativeValuesBecomeTheFallbackMember()
     {
         Assert.Equal(Environment.Invalid, UnmanagedToManagedMapper.GetEnvironment(N.Environment.NonVirtual));
-        Assert.Equal(RetError.NoError, UnmanagedToManagedMapper.GetRetError(N.RetError.NotFound));
+        Assert.Equal(RetError.UnspecifiedError, UnmanagedToManagedMapper.GetRetError(N.RetError.NotFound));
         Assert.Equal(Button.Unspecified, UnmanagedToManagedMapper.GetButton((N.Button)99));
         Assert.Equal(ControlDeviceParam.BarcodeString, UnmanagedToManagedMapper.GetDeviceParam((N.ControlDeviceParam)99));
         Assert.Equal(ControlDeviceType.Microphone, UnmanagedToManagedMapper.GetControlDeviceType((N.ControlDeviceType)99));

@@ -169,10 +169,10 @@ namespace FenmeVioButtonControllerCLI
                     return N.RetError.VirtualChannelCloseFailed;
                 case RetError.SessionError:
                     return N.RetError.SessionError;
-                // An unknown or newly added code maps to NoError, so a failure reported with an
-                // unmapped code reads as success on the internal side.
+                // An unknown or newly added code maps to UnspecifiedError, so a failure reported
+                // with an unmapped code still reads as a failure on the internal side.
                 default:
-                    return N.RetError.NoError;
+                    return N.RetError.UnspecifiedError;
             }
         }
 

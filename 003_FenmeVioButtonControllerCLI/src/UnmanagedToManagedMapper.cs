@@ -165,10 +165,10 @@ namespace FenmeVioButtonControllerCLI
                     return RetError.VirtualChannelCloseFailed;
                 case N.RetError.SessionError:
                     return RetError.SessionError;
-                // Unknown internal codes surface to callers as NoError, so an unmapped failure
-                // looks like success.
+                // Unknown internal codes surface to callers as UnspecifiedError, so an unmapped
+                // failure is never taken for success.
                 default:
-                    return RetError.NoError;
+                    return RetError.UnspecifiedError;
             }
         }
 
