@@ -17,12 +17,13 @@ public class VsSpeechTests : IDisposable
     {
         private readonly List<string> heard = new List<string>();
         public Dictionary<string, string> PlaceholderValues;
+        public Action WhenRecordingStops;
 
         public string[] Heard { get { lock (heard) return heard.ToArray(); } }
         private void Add(string line) { lock (heard) heard.Add(line); }
 
         public void OnRecordingStarted() => Add("recording started");
-        public void OnRecordingStopped() => Add("recording stopped");
+        public void OnRecordingStopped() { Add("recording stopped"); WhenRecordingStops?.Invoke(); }
         public void OnSessionAboutToBeOpened() => Add("about to open");
         public void OnSessionOpened() => Add("opened");
         public void OnControlDeviceEventReceived(int cdEvent) => Add($"device {cdEvent}");
@@ -105,6 +106,42 @@ public class VsSpeechTests : IDisposable
         Assert.Empty(second.Heard);
         Assert.Null(ApplicationServer.Running);
         Assert.Equal(new[] { "recording started", "command undo 'undo that' 'undo that'" }, first.Heard);
+    }
+
+    [Fact]
+    public void CloudStartThatFailsAfterOpeningClosesTheSessionAndDetachesItsHandlers()
+    {
+        var failed = new Events();
+        var events = new Events();
+        Assert.Throws<NullReferenceException>(() => Speech.Start("https://speech.invalid/", "user", "token", "partner", "en-US", failed,
+            new List<Tuple<string, ITextControl>>(), Commands(new SpeechCommand { Id = "undo", Phrase = "undo that" }), null));
+        Assert.False(Session.SharedSession.IsOpen);
+        Assert.False(Speech.IsStartingUp());
+
+        StartCloud(events, Commands(new SpeechCommand { Id = "undo", Phrase = "undo that" }));
+        Speech.ToggleRecording();
+        Session.SharedSession.Say("undo that");
+
+        Assert.Empty(failed.Heard);
+        Assert.Equal(new[] { "recording started", "command undo 'undo that' 'undo that'" }, events.Heard);
+    }
+
+    [Fact]
+    public void StartWhileAnotherStartIsUnderWayCancelsThatOne()
+    {
+        var first = new Events();
+        var held = new ManualResetEventSlim();
+        var release = new ManualResetEventSlim();
+        first.WhenRecordingStops = () => { held.Set(); release.Wait(5000); };
+        Speech.Start("user", "password", "account", "https://speech.invalid/", "en-US", first, Commands());
+        Assert.True(held.Wait(5000));
+
+        StartCloud(new Events(), Commands());
+        release.Set();
+
+        Assert.Null(ApplicationServer.Running);
+        Assert.True(Speech.IsSessionOpen());
+        Assert.False(SpinWait.SpinUntil(() => Array.IndexOf(first.Heard, "opened") >= 0, 500));
     }
 
     [Fact]

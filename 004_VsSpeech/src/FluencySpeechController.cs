@@ -31,12 +31,15 @@ namespace VsSpeech {
         private bool mIsRecording = false;
         private bool mIsSessionOpen = false;
         private bool mAlreadyLoggedIn = false;
+        private static bool sAssemblyResolveAdded = false;
 
         /// <summary>
-        /// Adds a new AssemblyResolve handler every time a controller is constructed, including the
-        /// temporary one made by Speech.IsRunning, and handlers are never removed.
+        /// Adds the AssemblyResolve handler once per process; later controllers, including the
+        /// temporary one made by Speech.IsRunning, use the same handler.
         /// </summary>
         public FluencySpeechController() {
+            if (sAssemblyResolveAdded) return;
+            sAssemblyResolveAdded = true;
             // The Fluency assemblies need to be loaded from the sub-assemblies folder
             AppDomain.CurrentDomain.AssemblyResolve += (sender, args) => {
                 // Only the simple name is used, so version and public key token are ignored when
@@ -91,7 +94,8 @@ namespace VsSpeech {
                     } else { // Server was not null, this indicates to us that Fluency was open and the app got connected to it.
                         AttemptLogin(mServer);
                     }
-                } catch { // If anything went wrong, we better perform a hard reset to be sure
+                } catch (Exception ex) { // If anything went wrong, we better perform a hard reset to be sure
+                    mSpeechEvents?.OnError(Errors.APPLICATION_START_FAILED, ex.Message);
                     HardReset();
                 }
             });
@@ -122,7 +126,8 @@ namespace VsSpeech {
                     }
                 } else OpenSession(true);
                 // We are not opening a session now, we have to wait for the OpenSession function. LoginAsync will handle that
-            } catch {
+            } catch (Exception ex) {
+                mSpeechEvents?.OnError(Errors.LOGIN_FAILED, ex.Message);
                 HardReset();
             }
         }
@@ -159,6 +164,7 @@ namespace VsSpeech {
                     HardReset();
                     return;
                 }
+                if (!mIsStartingUp) return; // Cleanup may have reset everything during setup
                 // Enabled only after all handlers and commands are in place, so no result arrives
                 // before setup completes.
                 mDictationControl.SetEnabled(true);

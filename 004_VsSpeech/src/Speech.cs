@@ -17,7 +17,8 @@ namespace VsSpeech {
 
         public static void Start(string serviceUrl, string userName, string organizationToken, string partnerGuid, string language, ISpeechEvents speechEvents, List<System.Tuple<string, Nuance.SpeechAnywhere.Custom.ITextControl>> textControls, List<SpeechCommandSet> commandSets, List<SpeechCommandPlaceholder> placeholders) {
             if (IsSessionOpen()) return;
-            // Replaces any controller that is still starting up without cleaning it up.
+            // A controller that is still starting up is cleaned up before it is replaced.
+            Stop();
             mSpeechController = new NuanceSpeechController();
             (mSpeechController as NuanceSpeechController).Initialize(serviceUrl, userName, organizationToken, partnerGuid, language, speechEvents, textControls, commandSets, placeholders);
         }
@@ -26,6 +27,7 @@ namespace VsSpeech {
             if (IsSessionOpen()) return;
             // Initialize returns before startup finishes, so IsSessionOpen stays false until
             // OnSessionOpened fires.
+            Stop();
             mSpeechController = new FluencySpeechController();
             (mSpeechController as FluencySpeechController).Initialize(userName, password, account, server, language, speechEvents, commandSets);
         }
@@ -34,8 +36,7 @@ namespace VsSpeech {
             if (mSpeechController != null) { // If an active speech controller already exists, it means the app is running
                 return mSpeechController.IsRunning;
             } else {
-                // Without a controller only Fluency is checked. This adds another AssemblyResolve
-                // handler on every call.
+                // Without a controller only Fluency is checked.
                 return new FluencySpeechController().IsRunning; // Instantiate a temp object just for this method
             }
         }
