@@ -30,28 +30,10 @@ namespace DaldaRen
         private void Init()
         {
             IConnectionPoint cp = null;
-            // Event interface IID as raw bytes. The Guid constructor throws unless exactly 16
-            // bytes are given.
-            System.Guid tmp = new System.Guid(new byte[] {
-                    207,
-                    5,
-                    221,
-                    89,
-                    95,
-                    133,
-                    173,
-                    68,
-                    185,
-                    66,
-                    234,
-                    60,
-                    3,
-                    148,
-                    78,
-                    186});
+            System.Guid iid = typeof(_IAudioSegmentDecoderEvents).GUID;
             // If the lookup fails it throws, m_ConnectionPoint stays null, and the next add
             // retries Init.
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref tmp, out cp);
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref iid, out cp);
             this.m_ConnectionPoint = ((IConnectionPoint)(cp));
             // Created only after the lookup succeeds, so the list and the connection point are
             // null together or set together.

@@ -23,8 +23,8 @@ namespace DaldaRen
         private void Init()
         {
             IConnectionPoint cp = null;
-            System.Guid tmp = typeof(_ICdsEditorEvents).GUID;
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref tmp, out cp);
+            System.Guid iid = typeof(_ICdsEditorEvents).GUID;
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref iid, out cp);
             this.m_ConnectionPoint = ((IConnectionPoint)(cp));
             this.m_aEventSinkHelpers = new ArrayList();
         }

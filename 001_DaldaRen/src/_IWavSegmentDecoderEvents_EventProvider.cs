@@ -30,28 +30,10 @@ namespace DaldaRen
         private void Init()
         {
             IConnectionPoint cp = null;
-            // Event interface IID as raw bytes. The Guid constructor throws unless the array is
-            // exactly 16 long.
-            System.Guid tmp = new System.Guid(new byte[] {
-                    161,
-                    13,
-                    170,
-                    170,
-                    75,
-                    110,
-                    205,
-                    67,
-                    145,
-                    125,
-                    28,
-                    165,
-                    26,
-                    205,
-                    36,
-                    197});
+            System.Guid iid = typeof(_IWavSegmentDecoderEvents).GUID;
             // A failed lookup throws here and leaves m_ConnectionPoint null, so the next add calls
             // Init again.
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref tmp, out cp);
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref iid, out cp);
             this.m_ConnectionPoint = ((IConnectionPoint)(cp));
             // Set only after the lookup succeeds, so the list and the connection point are either
             // both null or both set.
