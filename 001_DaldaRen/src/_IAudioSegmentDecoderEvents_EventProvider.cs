@@ -34,7 +34,7 @@ namespace DaldaRen
             // If the lookup fails it throws, m_ConnectionPoint stays null, and the next add
             // retries Init.
             this.m_ConnectionPointContainer.FindConnectionPoint(ref iid, out cp);
-            this.m_ConnectionPoint = ((IConnectionPoint)(cp));
+            this.m_ConnectionPoint = cp;
             // Created only after the lookup succeeds, so the list and the connection point are
             // null together or set together.
             this.m_aEventSinkHelpers = new ArrayList();
@@ -62,10 +62,10 @@ namespace DaldaRen
                     // Advise runs before the handler is stored or listed, so a throw leaves the
                     // list untouched. A callback arriving before the handler is stored finds null
                     // and is dropped.
-                    this.m_ConnectionPoint.Advise(((object)(sinkHelper)), out cookie);
+                    this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
                     sinkHelper.m_dwCookie = cookie;
                     sinkHelper.m_requestAudioBytesDelegate = value;
-                    this.m_aEventSinkHelpers.Add(((object)(sinkHelper)));
+                    this.m_aEventSinkHelpers.Add(sinkHelper);
                 }
                 finally
                 {
@@ -93,7 +93,7 @@ namespace DaldaRen
                                 // Matches by Delegate.Equals, which compares target and method.
                                 // Only the first match is removed.
                                 if (((sinkHelper.m_requestAudioBytesDelegate != null) 
-                                            && (((System.Delegate)(sinkHelper.m_requestAudioBytesDelegate))).Equals(((System.Delegate)(value)))))
+                                            && sinkHelper.m_requestAudioBytesDelegate.Equals(value)))
                                 {
                                     this.m_aEventSinkHelpers.RemoveAt(i);
                                     this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -139,10 +139,10 @@ namespace DaldaRen
                     }
                     _IAudioSegmentDecoderEvents_SinkHelper sinkHelper = new _IAudioSegmentDecoderEvents_SinkHelper();
                     int cookie = 0;
-                    this.m_ConnectionPoint.Advise(((object)(sinkHelper)), out cookie);
+                    this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
                     sinkHelper.m_dwCookie = cookie;
                     sinkHelper.m_onAudioDecodedDelegate = value;
-                    this.m_aEventSinkHelpers.Add(((object)(sinkHelper)));
+                    this.m_aEventSinkHelpers.Add(sinkHelper);
                 }
                 finally
                 {
@@ -164,7 +164,7 @@ namespace DaldaRen
                             {
                                 _IAudioSegmentDecoderEvents_SinkHelper sinkHelper = ((_IAudioSegmentDecoderEvents_SinkHelper)(this.m_aEventSinkHelpers[i]));
                                 if (((sinkHelper.m_onAudioDecodedDelegate != null) 
-                                            && (((System.Delegate)(sinkHelper.m_onAudioDecodedDelegate))).Equals(((System.Delegate)(value)))))
+                                            && sinkHelper.m_onAudioDecodedDelegate.Equals(value)))
                                 {
                                     this.m_aEventSinkHelpers.RemoveAt(i);
                                     this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -206,10 +206,10 @@ namespace DaldaRen
                     }
                     _IAudioSegmentDecoderEvents_SinkHelper sinkHelper = new _IAudioSegmentDecoderEvents_SinkHelper();
                     int cookie = 0;
-                    this.m_ConnectionPoint.Advise(((object)(sinkHelper)), out cookie);
+                    this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
                     sinkHelper.m_dwCookie = cookie;
                     sinkHelper.m_requestAudioBytes2Delegate = value;
-                    this.m_aEventSinkHelpers.Add(((object)(sinkHelper)));
+                    this.m_aEventSinkHelpers.Add(sinkHelper);
                 }
                 finally
                 {
@@ -231,7 +231,7 @@ namespace DaldaRen
                             {
                                 _IAudioSegmentDecoderEvents_SinkHelper sinkHelper = ((_IAudioSegmentDecoderEvents_SinkHelper)(this.m_aEventSinkHelpers[i]));
                                 if (((sinkHelper.m_requestAudioBytes2Delegate != null) 
-                                            && (((System.Delegate)(sinkHelper.m_requestAudioBytes2Delegate))).Equals(((System.Delegate)(value)))))
+                                            && sinkHelper.m_requestAudioBytes2Delegate.Equals(value)))
                                 {
                                     this.m_aEventSinkHelpers.RemoveAt(i);
                                     this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -273,10 +273,10 @@ namespace DaldaRen
                     }
                     _IAudioSegmentDecoderEvents_SinkHelper sinkHelper = new _IAudioSegmentDecoderEvents_SinkHelper();
                     int cookie = 0;
-                    this.m_ConnectionPoint.Advise(((object)(sinkHelper)), out cookie);
+                    this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
                     sinkHelper.m_dwCookie = cookie;
                     sinkHelper.m_headerProcessedDelegate = value;
-                    this.m_aEventSinkHelpers.Add(((object)(sinkHelper)));
+                    this.m_aEventSinkHelpers.Add(sinkHelper);
                 }
                 finally
                 {
@@ -298,7 +298,7 @@ namespace DaldaRen
                             {
                                 _IAudioSegmentDecoderEvents_SinkHelper sinkHelper = ((_IAudioSegmentDecoderEvents_SinkHelper)(this.m_aEventSinkHelpers[i]));
                                 if (((sinkHelper.m_headerProcessedDelegate != null) 
-                                            && (((System.Delegate)(sinkHelper.m_headerProcessedDelegate))).Equals(((System.Delegate)(value)))))
+                                            && sinkHelper.m_headerProcessedDelegate.Equals(value)))
                                 {
                                     this.m_aEventSinkHelpers.RemoveAt(i);
                                     this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);

@@ -25,7 +25,7 @@ namespace DaldaRen
             IConnectionPoint cp = null;
             System.Guid iid = typeof(_ICdsEditorEvents).GUID;
             this.m_ConnectionPointContainer.FindConnectionPoint(ref iid, out cp);
-            this.m_ConnectionPoint = ((IConnectionPoint)(cp));
+            this.m_ConnectionPoint = cp;
             this.m_aEventSinkHelpers = new ArrayList();
         }
         
@@ -40,10 +40,10 @@ namespace DaldaRen
                 }
                 _ICdsEditorEvents_SinkHelper sinkHelper = new _ICdsEditorEvents_SinkHelper();
                 int cookie = 0;
-                this.m_ConnectionPoint.Advise(((object)(sinkHelper)), out cookie);
+                this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
                 sinkHelper.m_dwCookie = cookie;
                 setDelegate(sinkHelper);
-                this.m_aEventSinkHelpers.Add(((object)(sinkHelper)));
+                this.m_aEventSinkHelpers.Add(sinkHelper);
             }
             finally
             {

@@ -34,7 +34,7 @@ namespace DaldaRen
             // A failed lookup throws here and leaves m_ConnectionPoint null, so the next add calls
             // Init again.
             this.m_ConnectionPointContainer.FindConnectionPoint(ref iid, out cp);
-            this.m_ConnectionPoint = ((IConnectionPoint)(cp));
+            this.m_ConnectionPoint = cp;
             // Set only after the lookup succeeds, so the list and the connection point are either
             // both null or both set.
             this.m_aEventSinkHelpers = new ArrayList();
@@ -62,10 +62,10 @@ namespace DaldaRen
                     // Advise runs before the handler is stored and listed. If it throws, the sink
                     // is dropped and the list is unchanged. A callback arriving before the handler
                     // is assigned finds null and is ignored.
-                    this.m_ConnectionPoint.Advise(((object)(sinkHelper)), out cookie);
+                    this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
                     sinkHelper.m_dwCookie = cookie;
                     sinkHelper.m_requestAudioBytesDelegate = value;
-                    this.m_aEventSinkHelpers.Add(((object)(sinkHelper)));
+                    this.m_aEventSinkHelpers.Add(sinkHelper);
                 }
                 finally
                 {
@@ -93,7 +93,7 @@ namespace DaldaRen
                                 // Delegate.Equals matches the same target and method. Only the
                                 // first matching sink is removed.
                                 if (((sinkHelper.m_requestAudioBytesDelegate != null) 
-                                            && (((System.Delegate)(sinkHelper.m_requestAudioBytesDelegate))).Equals(((System.Delegate)(value)))))
+                                            && sinkHelper.m_requestAudioBytesDelegate.Equals(value)))
                                 {
                                     this.m_aEventSinkHelpers.RemoveAt(i);
                                     this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -142,10 +142,10 @@ namespace DaldaRen
                     }
                     _IWavSegmentDecoderEvents_SinkHelper sinkHelper = new _IWavSegmentDecoderEvents_SinkHelper();
                     int cookie = 0;
-                    this.m_ConnectionPoint.Advise(((object)(sinkHelper)), out cookie);
+                    this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
                     sinkHelper.m_dwCookie = cookie;
                     sinkHelper.m_onAudioDecodedDelegate = value;
-                    this.m_aEventSinkHelpers.Add(((object)(sinkHelper)));
+                    this.m_aEventSinkHelpers.Add(sinkHelper);
                 }
                 finally
                 {
@@ -167,7 +167,7 @@ namespace DaldaRen
                             {
                                 _IWavSegmentDecoderEvents_SinkHelper sinkHelper = ((_IWavSegmentDecoderEvents_SinkHelper)(this.m_aEventSinkHelpers[i]));
                                 if (((sinkHelper.m_onAudioDecodedDelegate != null) 
-                                            && (((System.Delegate)(sinkHelper.m_onAudioDecodedDelegate))).Equals(((System.Delegate)(value)))))
+                                            && sinkHelper.m_onAudioDecodedDelegate.Equals(value)))
                                 {
                                     this.m_aEventSinkHelpers.RemoveAt(i);
                                     this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -209,10 +209,10 @@ namespace DaldaRen
                     }
                     _IWavSegmentDecoderEvents_SinkHelper sinkHelper = new _IWavSegmentDecoderEvents_SinkHelper();
                     int cookie = 0;
-                    this.m_ConnectionPoint.Advise(((object)(sinkHelper)), out cookie);
+                    this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
                     sinkHelper.m_dwCookie = cookie;
                     sinkHelper.m_requestAudioBytes2Delegate = value;
-                    this.m_aEventSinkHelpers.Add(((object)(sinkHelper)));
+                    this.m_aEventSinkHelpers.Add(sinkHelper);
                 }
                 finally
                 {
@@ -234,7 +234,7 @@ namespace DaldaRen
                             {
                                 _IWavSegmentDecoderEvents_SinkHelper sinkHelper = ((_IWavSegmentDecoderEvents_SinkHelper)(this.m_aEventSinkHelpers[i]));
                                 if (((sinkHelper.m_requestAudioBytes2Delegate != null) 
-                                            && (((System.Delegate)(sinkHelper.m_requestAudioBytes2Delegate))).Equals(((System.Delegate)(value)))))
+                                            && sinkHelper.m_requestAudioBytes2Delegate.Equals(value)))
                                 {
                                     this.m_aEventSinkHelpers.RemoveAt(i);
                                     this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -276,10 +276,10 @@ namespace DaldaRen
                     }
                     _IWavSegmentDecoderEvents_SinkHelper sinkHelper = new _IWavSegmentDecoderEvents_SinkHelper();
                     int cookie = 0;
-                    this.m_ConnectionPoint.Advise(((object)(sinkHelper)), out cookie);
+                    this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
                     sinkHelper.m_dwCookie = cookie;
                     sinkHelper.m_headerProcessedDelegate = value;
-                    this.m_aEventSinkHelpers.Add(((object)(sinkHelper)));
+                    this.m_aEventSinkHelpers.Add(sinkHelper);
                 }
                 finally
                 {
@@ -301,7 +301,7 @@ namespace DaldaRen
                             {
                                 _IWavSegmentDecoderEvents_SinkHelper sinkHelper = ((_IWavSegmentDecoderEvents_SinkHelper)(this.m_aEventSinkHelpers[i]));
                                 if (((sinkHelper.m_headerProcessedDelegate != null) 
-                                            && (((System.Delegate)(sinkHelper.m_headerProcessedDelegate))).Equals(((System.Delegate)(value)))))
+                                            && sinkHelper.m_headerProcessedDelegate.Equals(value)))
                                 {
                                     this.m_aEventSinkHelpers.RemoveAt(i);
                                     this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
