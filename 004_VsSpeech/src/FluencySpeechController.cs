@@ -152,8 +152,8 @@ namespace VsSpeech {
                     mDictationControl.CommandRecognized += OnCommandRecognized;
                     // Clears commands left from a previous session before registering this one's.
                     mDictationControl.RemoveAllCommands();
-                    foreach (var setName in mCommandSets) {
-                        foreach (var cmd in setName.Commands) {
+                    foreach (var commandSet in mCommandSets) {
+                        foreach (var cmd in commandSet.Commands) {
                             // Commands with PassToEngine false are not registered with the engine.
                             // Grammar is sent as-is.
                             if (cmd.PassToEngine) mDictationControl.AddCommandGrammarEmbedded2(cmd.Id, cmd.Grammar);
